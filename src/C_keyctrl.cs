@@ -62,7 +62,7 @@ namespace SendMail
 		internal bool Check(string strKey, int flg)
 		{
 			//(0-9a-zA-Z){10}
-			String Pattern = "[0-9a-zA-Z]{10}";
+			String Pattern = "^[0-9a-zA-Z]{10}$";
 			int iTotal = 0;
 			char chrCheckDigit = ' ';
 			if (dicFromInt.Count == 0) CreateDictionary();
@@ -120,8 +120,10 @@ namespace SendMail
 			strDay = dicFromChar[strKey[5]].ToString();
 			strDay += dicFromChar[strKey[7]].ToString();
 			// Builds "strDay/y/m". strDay joins the values of chars 5 and 7 as text, so 20 and 15
-			// give 2015. Fields that do not form a real date make Parse throw out of Check.
-			System.DateTime dt = System.DateTime.Parse(strDay + "/" + y + "/" + m);
+			// give 2015. Fields that do not form a real date count as expired (-1), so Check refuses the key.
+			System.DateTime dt;
+			if (!System.DateTime.TryParse(strDay + "/" + y + "/" + m, out dt))
+				return -1;
 			System.DateTime now = System.DateTime.Now;
 			System.TimeSpan ts = dt.Subtract(now);
 			// Days truncates toward zero. On the expiry date itself the result is 0 and the key
