@@ -57,7 +57,7 @@ namespace SendMail.Tests
 		}
 
 		[Fact]
-		public void SendsHeaderBodyAndFooter()
+		public async Task SendsHeaderBodyAndFooter()
 		{
 			Settings.Default.Header2 = "Header two";
 			Settings.Default.Footer3 = "Footer three";
@@ -71,7 +71,7 @@ namespace SendMail.Tests
 				Find<TextBox>("txtBody").Text = "Body text";
 				Find<Button>("btnSend").PerformClick();
 			}));
-			string received = string.Join("\n", mail.GetAwaiter().GetResult());
+			string received = string.Join("\n", await mail);
 			Assert.Contains("RCPT TO:<to@example.com>", received);
 			Assert.Contains("Subject: Subject line", received);
 			Assert.Contains("\n\nHeader two\nBody text\nFooter three\n.", received);
