@@ -62,6 +62,8 @@ namespace SendMail
 				}
 			}
 			Application.Run(new F_Main());
+			// 終了までMutexを保持する
+			GC.KeepAlive(mutex);
 		}
 	}
 }
